@@ -1,0 +1,13 @@
+namespace ELBETEC {
+    using System;
+    using System.Windows.Forms;
+
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new frmMain());
+        }
+    }
+}
