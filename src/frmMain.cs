@@ -49,14 +49,13 @@ namespace ELBETEC {
             // directory. The exe list holds every .exe in the working directory itself.
             DirectoryInfo directories = new DirectoryInfo(currentdir + "MPMissions");
             FileInfo[] files = directories.GetFiles("*.pbo");
-            char[] charToTrim = new char[] { '.', 'p', 'b', 'o' };
             for (int i = 0; i < files.Length; i++)
-                clbMaps.Items.Add(files[i].ToString().TrimEnd(charToTrim));
+                clbMaps.Items.Add(Path.GetFileNameWithoutExtension(files[i].Name));
 
             DirectoryInfo directories2 = new DirectoryInfo(currentdir);
             FileInfo[] files2 = directories2.GetFiles("*.exe");
             for (int i = 0; i < files2.Length; i++)
-                cbExe.Items.Add(files2[i].ToString());
+                cbExe.Items.Add(files2[i].Name);
         }
 
         public void loadSetup()
