@@ -128,7 +128,7 @@ namespace ELBETEC {
                 w.Close();
                 myFileStream.Close();
             }
-            bool kick = cbKickDup.Checked, report = cbReport.Checked, equalMod = cbEqualMod.Checked, beta = cbBeta.Checked;
+            bool kick = cbKickDup.Checked, report = cbReport.Checked, equalMod = cbEqualMod.Checked, beta = cbBeta.Checked, dplay = cbDPlay.Checked;
             string exe = "";
             // If reading the index throws, diff keeps 3 as a fallback. An unselected combo returns
             // -1 without throwing.
