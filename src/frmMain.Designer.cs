@@ -205,7 +205,7 @@ namespace ELBETEC
             txtAdminPwd.RightToLeft = System.Windows.Forms.RightToLeft.No;
             txtAdminPwd.Size = new System.Drawing.Size(157, 20);
             txtAdminPwd.TabIndex = 8;
-            ttGC.SetToolTip(txtAdminPwd, "Password required to administrate the server. Default = 'selrira'");
+            ttGC.SetToolTip(txtAdminPwd, "Password required to administrate the server.");
             // 
             // txtThreshold
             // 

@@ -333,7 +333,7 @@ namespace ELBETEC {
             adminpassword = txtAdminPwd.Text;
             if ((adminpassword.Equals("")) || (adminpassword.Equals(" ")))
             {
-                adminpassword = "selrira";
+                adminpassword = "";
             }
 
 
@@ -599,7 +599,7 @@ namespace ELBETEC {
                     adminpassword = txtAdminPwd.Text;
                     if ((adminpassword.Equals("")) || (adminpassword.Equals(" ")))
                     {
-                        adminpassword = "selrira";
+                        adminpassword = "";
                     }
 
 

@@ -160,7 +160,7 @@ namespace ELBETEC.Tests {
             foreach (string line in new[] { "kickduplicate = 1;", "reportingIP=", "equalModRequired=1;", "voteMissionPlayers =4;", "voteThreshold =0.5;", "motdInterval=6;" })
                 Assert.Contains(line, cfg);
 
-            // Blank fields: the default names, and none of the optional lines.
+            // Blank fields: the default host name, no admin password, and none of the optional lines.
             f.txtServerName.Text = f.txtAdminPwd.Text = "";
             Get<CheckBox>(f, "cbKickDup").Checked = Get<CheckBox>(f, "cbEqualMod").Checked = false;
             Tick(f, "cbReport");
@@ -172,7 +172,7 @@ namespace ELBETEC.Tests {
             f.createConfig();
 
             cfg = Config();
-            Assert.Contains(Lines("HostName=\"Selrira ArmA Server\";", "Password=\"join\";", "PasswordAdmin=\"selrira\";"), cfg);
+            Assert.Contains(Lines("HostName=\"Selrira ArmA Server\";", "Password=\"join\";", "PasswordAdmin=\"\";"), cfg);
             foreach (string line in new[] { "kickduplicate", "reportingIP", "equalModRequired", "voteMissionPlayers", "voteThreshold", "motdInterval" })
                 Assert.DoesNotContain(line, cfg);
         }
