@@ -2,6 +2,7 @@ namespace ELBETEC {
     using System;
     using System.Collections;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Threading;
@@ -555,12 +556,12 @@ namespace ELBETEC {
 
             thresh = 0.0D;
             // The parse uses the current culture, so a decimal comma locale reads "0,5". The value
-            // is written back with the same culture's separator.
+            // is written with a decimal point, as the server reads it.
             double.TryParse(txtThreshold.Text, out thresh);
             if (thresh > 0.0D)
             {
                 w.WriteLine("");
-                w.WriteLine("voteThreshold =" + thresh + ";");
+                w.WriteLine("voteThreshold =" + thresh.ToString(CultureInfo.InvariantCulture) + ";");
             }
 
             motdi = 0;

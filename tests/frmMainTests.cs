@@ -2,6 +2,7 @@ namespace ELBETEC.Tests {
     using System;
     using System.Collections;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -159,6 +160,13 @@ namespace ELBETEC.Tests {
             Assert.Contains(Lines("checkfiles[]=", "{", "    \"m1.pbo\",", "    \"m2.pbo\"", "};"), cfg);
             foreach (string line in new[] { "kickduplicate = 1;", "reportingIP=", "equalModRequired=1;", "voteMissionPlayers =4;", "voteThreshold =0.5;", "motdInterval=6;" })
                 Assert.Contains(line, cfg);
+
+            // A decimal comma locale still writes the threshold with a decimal point.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Type(f, "txtThreshold", "0,5");
+            try { f.createConfig(); } finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Contains("voteThreshold =0.5;", Config());
 
             // Blank fields: the default host name, no admin password, and none of the optional lines.
             f.txtServerName.Text = f.txtAdminPwd.Text = "";
