@@ -611,7 +611,7 @@ namespace ELBETEC {
                     }
 
                     // Both the config file and the settings file are rewritten on this path. Any
-                    // exception is written to the console and swallowed, so the method still
+                    // exception is shown as a warning and the program still exits; the method
                     // returns without calling the base handler.
                     createConfig();
                     saveSetup();
@@ -619,7 +619,8 @@ namespace ELBETEC {
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine(e.Message);
+                    MessageBox.Show("Error saving config or setting dat file: " + e.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Application.Exit();
                 }
                 return;
             }
