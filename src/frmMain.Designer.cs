@@ -148,7 +148,7 @@ namespace ELBETEC
             // 
             txtPort.AcceptsTab = true;
             txtPort.Location = new System.Drawing.Point(572, 458);
-            txtPort.MaxLength = 4;
+            txtPort.MaxLength = 5;
             txtPort.Name = "txtPort";
             txtPort.Size = new System.Drawing.Size(36, 20);
             txtPort.TabIndex = 11;

@@ -166,9 +166,10 @@ namespace ELBETEC {
         }
 
         /// <summary>
-        /// Port is parsed from the text box. Zero, a negative value, non-digits, or fewer than four
-        /// digits all set valerror and reset the start button. For example, "999" is rejected and
-        /// "2302" is accepted. On failure, port keeps the parsed value, which may be 0.
+        /// Port is parsed from the text box. Zero, a negative value, non-digits, fewer than four
+        /// digits or a port above 65535 all set valerror and reset the start button. For example,
+        /// "999" and "70000" are rejected and "2302" is accepted. On failure, port keeps the parsed
+        /// value, which may be 0.
         /// </summary>
         public void getPort()
         {
@@ -176,9 +177,9 @@ namespace ELBETEC {
             int.TryParse(txtPort.Text, out port);
             if (port > 0)
             {
-                if (port.ToString().Length < 4)
+                if (port.ToString().Length < 4 || port > 65535)
                 {
-                    MessageBox.Show("Port number too small, use 4 digits.", "Port number too small!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Port number out of range, use 1000 to 65535.", "Port number out of range!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     valerror = true;
                     startServerError();
                     return;
