@@ -66,12 +66,12 @@ namespace ELBETEC {
             {
                 try
                 {
-                    Stream myFileStream = fileInfo.Open(FileMode.Open, FileAccess.Read);
+                    configObj setup;
                     // The field order here must match the configObj constructor used in saveSetup.
                     // A file that cannot be read as configObj shows a warning and leaves the
-                    // defaults in place.
-                    configObj setup = (configObj)b.Deserialize(myFileStream);
-                    myFileStream.Close();
+                    // defaults in place; the stream is closed either way.
+                    using (Stream myFileStream = fileInfo.Open(FileMode.Open, FileAccess.Read))
+                        setup = (configObj)b.Deserialize(myFileStream);
 
                     hostname = setup.hostname;
                     sessionpassword = setup.sessionpassword;
