@@ -374,9 +374,11 @@ namespace ELBETEC {
                 }
             }
 
-            // getPort can set valerror and reset the button, but getVars carries on to the exe
-            // check either way.
+            // getPort can set valerror and reset the button; getVars then stops, so the button is
+            // reset only once.
             getPort();
+            if (valerror)
+                return;
 
             if (cbDPlay.Checked)
                 dplay = true;
