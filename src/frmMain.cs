@@ -31,7 +31,7 @@ namespace ELBETEC {
         private int port = 2302;
 
         private Process serverProc = new Process();
-        private BinaryFormatter b = new BinaryFormatter();
+        private BinaryFormatter formatter = new BinaryFormatter();
 
         public frmMain()
         {
@@ -71,7 +71,7 @@ namespace ELBETEC {
                     // A file that cannot be read as configObj shows a warning and leaves the
                     // defaults in place; the stream is closed either way.
                     using (Stream myFileStream = fileInfo.Open(FileMode.Open, FileAccess.Read))
-                        setup = (configObj)b.Deserialize(myFileStream);
+                        setup = (configObj)formatter.Deserialize(myFileStream);
 
                     hostname = setup.hostname;
                     sessionpassword = setup.sessionpassword;
@@ -161,7 +161,7 @@ namespace ELBETEC {
             // start, and any longer old content stays after it.
             Stream bFileStream = fileInfo.Open(FileMode.OpenOrCreate, FileAccess.Write);
             //binary format the object and write to bin file
-            b.Serialize(bFileStream, setup);
+            formatter.Serialize(bFileStream, setup);
             bFileStream.Close();
         }
 
