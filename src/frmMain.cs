@@ -48,15 +48,15 @@ namespace ELBETEC {
         {
             // The mission list holds the .pbo files in the MPMissions folder under the working
             // directory. The exe list holds every .exe in the working directory itself.
-            DirectoryInfo directories = new DirectoryInfo(currentdir + "MPMissions");
-            FileInfo[] files = directories.GetFiles("*.pbo");
-            for (int i = 0; i < files.Length; i++)
-                clbMaps.Items.Add(Path.GetFileNameWithoutExtension(files[i].Name));
+            DirectoryInfo missionDir = new DirectoryInfo(currentdir + "MPMissions");
+            FileInfo[] missions = missionDir.GetFiles("*.pbo");
+            for (int i = 0; i < missions.Length; i++)
+                clbMaps.Items.Add(Path.GetFileNameWithoutExtension(missions[i].Name));
 
-            DirectoryInfo directories2 = new DirectoryInfo(currentdir);
-            FileInfo[] files2 = directories2.GetFiles("*.exe");
-            for (int i = 0; i < files2.Length; i++)
-                cbExe.Items.Add(files2[i].Name);
+            DirectoryInfo gameDir = new DirectoryInfo(currentdir);
+            FileInfo[] exes = gameDir.GetFiles("*.exe");
+            for (int i = 0; i < exes.Length; i++)
+                cbExe.Items.Add(exes[i].Name);
         }
 
         public void loadSetup()
