@@ -255,10 +255,10 @@ namespace ELBETEC {
         {
             try
             {
-                string dplylog = "";
+                string dplayArg = "";
 
                 if (dplay)
-                    dplylog = "-dplay";
+                    dplayArg = "-dplay";
 
                 string args;
 
@@ -267,12 +267,12 @@ namespace ELBETEC {
                 // changes currentdir for the rest of the session.
                 if (cbBeta.Checked)
                 {
-                    args = "-config=ELBETEC.cfg -mod=beta -port=" + port + " " + dplylog;
+                    args = "-config=ELBETEC.cfg -mod=beta -port=" + port + " " + dplayArg;
                     currentdir = Environment.CurrentDirectory + @"\beta\";
                 }
                 else
                 {
-                    args = " -nosplash -server -config=ELBETEC.cfg -port=" + port + " " + dplylog;
+                    args = " -nosplash -server -config=ELBETEC.cfg -port=" + port + " " + dplayArg;
                     currentdir = Environment.CurrentDirectory + @"\";
                 }
 
