@@ -218,10 +218,9 @@ namespace ELBETEC {
                     serverProc.CloseMainWindow();
                     this.server.Abort();
                 }
-                catch (Exception f)
+                catch (Exception)
                 {
                     MessageBox.Show("Error, Server had already stopped.", "Server Stopped Already", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    f.Message.ToString();
                 }
             }
 
@@ -238,7 +237,7 @@ namespace ELBETEC {
                     createConfig();
                     // The server is launched on a separate thread. Any failure there must reach
                     // the form through startServerError, which marshals back to the UI thread.
-                    server = new System.Threading.Thread(new System.Threading.ThreadStart(runDedicatedServer));
+                    server = new Thread(new ThreadStart(runDedicatedServer));
                     server.Start();
 
                 }
